@@ -410,6 +410,7 @@ namespace File_Sentinel
             this.clearDatabseToolStripMenuItem.Name = "clearDatabseToolStripMenuItem";
             this.clearDatabseToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.clearDatabseToolStripMenuItem.Text = "&Clear Databse";
+            this.clearDatabseToolStripMenuItem.Click += new System.EventHandler(this.clearDatabaseButton_Click);
             // 
             // startWatcherToolStripMenuItem
             // 

@@ -74,6 +74,7 @@ namespace File_Sentinel {
             //disable database send and clear database since there is no database selected.
             sendToDatabaseButton.Enabled = false;
             clearDatabaseButton.Enabled = false;
+            clearDatabseToolStripMenuItem.Enabled = false;
         }
 
         //Form Load Event Code
@@ -161,6 +162,7 @@ namespace File_Sentinel {
             //enable all the necessary buttons.
             sendToDatabaseButton.Enabled = true;
             clearDatabaseButton.Enabled = true;
+            clearDatabseToolStripMenuItem.Enabled = true;
 
             //automatically format the data grid display.
             Grid.AutoResizeColumns();
@@ -197,7 +199,7 @@ namespace File_Sentinel {
                     sendToDatabaseButton.Enabled = true;
                 }
                 catch (Exception) {
-                    MessageBox.Show("This program can safely write to the selected database.");
+                    MessageBox.Show("This program cannot safely write to the selected database.");
                     sendToDatabaseButton.Enabled = false;
                 }
             }
@@ -238,6 +240,7 @@ namespace File_Sentinel {
             if (fsw != null) {
                 fsw.EnableRaisingEvents = false;
                 fsw.Dispose();
+                fsw = null;
             }
 
             //Enable all the correct and disable all the incorrect user buttons.

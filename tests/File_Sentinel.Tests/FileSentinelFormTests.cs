@@ -98,6 +98,7 @@ namespace File_Sentinel.Tests {
             Assert.True(Field<Button>("startButton").Enabled);
             Assert.False(Field<Button>("stopButton").Enabled);
             Assert.False(Field<Button>("sendToDatabaseButton").Enabled);
+            Assert.False(Field<ToolStripMenuItem>("clearDatabseToolStripMenuItem").Enabled);
         }
 
         [Fact]
@@ -151,7 +152,7 @@ namespace File_Sentinel.Tests {
         }
 
         [Fact]
-        public void StopWatching_SwitchesControlsBackAndTurnsSendOnWithEventsAndADatabase() {
+        public void StopWatching_SwitchesControlsBackTurnsSendOnWithEventsAndADatabaseAndCanBeRepeated() {
             OpenDatabase("events.db");
             StartWatching();
             Assert.False(Field<Button>("sendToDatabaseButton").Enabled);
@@ -163,6 +164,9 @@ namespace File_Sentinel.Tests {
             Assert.False(Field<Button>("stopButton").Enabled);
             Assert.True(Field<TextBox>("watcherDirBox").Enabled);
             Assert.True(Field<Button>("sendToDatabaseButton").Enabled);
+
+            //File > Exit stops the watcher again.
+            Call("stopWatcher");
         }
 
         [Fact]
@@ -179,6 +183,7 @@ namespace File_Sentinel.Tests {
             Assert.Equal(0, Count(db));
             Assert.Equal(new[] { "time", "path", "name", "extention", "desc" }, Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
             Assert.Equal(db + ":", Field<Label>("databaseLabel").Text);
+            Assert.True(Field<ToolStripMenuItem>("clearDatabseToolStripMenuItem").Enabled);
         }
 
         [Fact]
