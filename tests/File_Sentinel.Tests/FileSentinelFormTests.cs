@@ -29,9 +29,13 @@ namespace File_Sentinel.Tests {
             Directory.Delete(dir, true);
         }
 
+        private static FieldInfo FieldInfo(string name) {
+            return typeof(FileSentinelForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+        }
+
         //Reads one of the form's private fields, controls included.
         private T Field<T>(string name) {
-            return (T)typeof(FileSentinelForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (T)FieldInfo(name).GetValue(form);
         }
 
         //Calls one of the form's private methods.
@@ -56,7 +60,7 @@ namespace File_Sentinel.Tests {
         //Sets the database the way File > New and File > Open do after their dialog.
         private string OpenDatabase(string file) {
             string db = Path.Combine(dir, file);
-            typeof(FileSentinelForm).GetField("dbName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, db);
+            FieldInfo("dbName").SetValue(form, db);
             Call("SetConnection");
             return db;
         }
@@ -76,13 +80,18 @@ namespace File_Sentinel.Tests {
             return db;
         }
 
-        private long Count(string db, string where = "") {
+        //Runs one statement on the database file itself, beside the form's own connection.
+        private object Query(string db, string sql) {
             using (SQLiteConnection con = new SQLiteConnection("Data Source=" + db)) {
                 con.Open();
                 SQLiteCommand cmd = con.CreateCommand();
-                cmd.CommandText = "select count(*) from mains" + where;
-                return (long)cmd.ExecuteScalar();
+                cmd.CommandText = sql;
+                return cmd.ExecuteScalar();
             }
+        }
+
+        private long Count(string db, string where = "") {
+            return (long)Query(db, "select count(*) from mains" + where);
         }
 
         private void StartWatching() {
@@ -189,12 +198,7 @@ namespace File_Sentinel.Tests {
         [Fact]
         public void OpenDatabase_ShowsTheRowsItHolds() {
             string db = OpenDatabase("old.db");
-            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + db)) {
-                con.Open();
-                SQLiteCommand cmd = con.CreateCommand();
-                cmd.CommandText = "insert into mains values ('t', 'p', 'a.txt', '.txt', 'd')";
-                cmd.ExecuteNonQuery();
-            }
+            Query(db, "insert into mains values ('t', 'p', 'a.txt', '.txt', 'd')");
             OpenDatabase("old.db");
             Assert.Equal(1, Grid.Rows.Count);
             Assert.True(Field<Button>("sendToDatabaseButton").Enabled);
