@@ -71,10 +71,11 @@ namespace File_Sentinel {
             bgWorker = new BackgroundWorker();
             bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted);
 
-            //disable database send and clear database since there is no database selected.
+            //disable database send, clear database and filter since there is no database selected.
             sendToDatabaseButton.Enabled = false;
             clearDatabaseButton.Enabled = false;
             clearDatabseToolStripMenuItem.Enabled = false;
+            filterByExtentionButton.Enabled = false;
         }
 
         //Form Load Event Code
@@ -116,9 +117,9 @@ namespace File_Sentinel {
             fd.Filter = "database files (*.db)|*.db";
             fd.FilterIndex = 1;
             fd.ShowDialog();
-            dbName = fd.FileName;
 
             if (fd.FileName.Equals("")) return false;
+            dbName = fd.FileName;
             return true;
         }
 
@@ -128,7 +129,7 @@ namespace File_Sentinel {
             fbd.ShowDialog();
             watcherTargetDir = fbd.SelectedPath;
             fbd.Dispose();
-            watcherDirBox.Text = watcherTargetDir;
+            if (!watcherTargetDir.Equals("")) watcherDirBox.Text = watcherTargetDir;
         }
 
         //This function overloads the data loading to allow for filtering by file extention.
@@ -163,6 +164,7 @@ namespace File_Sentinel {
             sendToDatabaseButton.Enabled = true;
             clearDatabaseButton.Enabled = true;
             clearDatabseToolStripMenuItem.Enabled = true;
+            filterByExtentionButton.Enabled = true;
 
             //automatically format the data grid display.
             Grid.AutoResizeColumns();
@@ -200,7 +202,11 @@ namespace File_Sentinel {
                 }
                 catch (Exception) {
                     MessageBox.Show("This program cannot safely write to the selected database.");
+                    sql_con = null;
                     sendToDatabaseButton.Enabled = false;
+                    clearDatabaseButton.Enabled = false;
+                    clearDatabseToolStripMenuItem.Enabled = false;
+                    filterByExtentionButton.Enabled = false;
                 }
             }
 

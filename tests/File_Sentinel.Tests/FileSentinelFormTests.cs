@@ -90,6 +90,15 @@ namespace File_Sentinel.Tests {
             }
         }
 
+        //Closes each dialog that opens while the action runs, as a user cancelling it would.
+        private void CloseDialogs(Action action) {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
+            timer.Start();
+            action();
+            timer.Dispose();
+        }
+
         private long Count(string db, string where = "") {
             return (long)Query(db, "select count(*) from mains" + where);
         }
@@ -108,14 +117,18 @@ namespace File_Sentinel.Tests {
             Assert.False(Field<Button>("stopButton").Enabled);
             Assert.False(Field<Button>("sendToDatabaseButton").Enabled);
             Assert.False(Field<ToolStripMenuItem>("clearDatabseToolStripMenuItem").Enabled);
+            Assert.False(Field<Button>("filterByExtentionButton").Enabled);
         }
 
         [Fact]
-        public void StartButton_IsOnOnlyWhileTheFolderExists() {
+        public void StartButton_IsOnOnlyWhileTheFolderExistsAndACancelledBrowseKeepsIt() {
             Field<TextBox>("watcherDirBox").Text = Path.Combine(dir, "missing");
             Assert.False(Field<Button>("startButton").Enabled);
             Field<TextBox>("watcherDirBox").Text = dir;
             Assert.True(Field<Button>("startButton").Enabled);
+
+            CloseDialogs(() => Field<Button>("browseButton").PerformClick());
+            Assert.Equal(dir, Field<TextBox>("watcherDirBox").Text);
         }
 
         [Fact]
@@ -196,12 +209,32 @@ namespace File_Sentinel.Tests {
         }
 
         [Fact]
-        public void OpenDatabase_ShowsTheRowsItHolds() {
+        public void OpenDatabase_ShowsTheRowsItHoldsAndACancelledOpenKeepsIt() {
             string db = OpenDatabase("old.db");
             Query(db, "insert into mains values ('t', 'p', 'a.txt', '.txt', 'd')");
             OpenDatabase("old.db");
             Assert.Equal(1, Grid.Rows.Count);
             Assert.True(Field<Button>("sendToDatabaseButton").Enabled);
+
+            //A cancelled Open leaves the database that a later clear reopens.
+            CloseDialogs(() => {
+                Field<ToolStripMenuItem>("openToolStripMenuItem").PerformClick();
+                Call("clearDatabase");
+            });
+            Assert.Equal(db + ":", Field<Label>("databaseLabel").Text);
+            Assert.Equal(0, Grid.Rows.Count);
+        }
+
+        [Fact]
+        public void OpenDatabase_OfAFileThatIsNoDatabaseLeavesNothingToSendClearOrFilter() {
+            OpenDatabase("events.db");
+            File.WriteAllText(Path.Combine(dir, "bad.db"), "not a database");
+            CloseDialogs(() => OpenDatabase("bad.db"));
+            Record("a.txt");
+            Call("stopWatcher");
+            Assert.False(Field<Button>("sendToDatabaseButton").Enabled);
+            Assert.False(Field<ToolStripMenuItem>("clearDatabseToolStripMenuItem").Enabled);
+            Assert.False(Field<Button>("filterByExtentionButton").Enabled);
         }
 
         [Fact]
