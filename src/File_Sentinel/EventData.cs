@@ -20,9 +20,8 @@ namespace File_Sentinel {
             // Renamed event
             if (e.GetType() == typeof(RenamedEventArgs)) {
                 RenamedEventArgs renameEvent = (RenamedEventArgs)e;
-                string p = renameEvent.OldFullPath;
                 string descr = "File " + renameEvent.OldName + " has been renamed " + renameEvent.Name;
-                return new EventData(dtime, p, filename, ext, descr);
+                return new EventData(dtime, renameEvent.OldFullPath, filename, ext, descr);
             }
             // Other events
             string description = "";
