@@ -12,7 +12,7 @@ using Xunit;
 
 namespace File_Sentinel.Tests {
     /// <summary>
-    /// Drives FileSentinelForm as Program starts it, one job a test, on a temp folder of its own.
+    /// Drives FileSentinelForm as Program starts it, on a temp folder of its own.
     /// Dialogs would block, so the database file is set the way the dialogs set it.
     /// </summary>
     public class FileSentinelFormTests : IDisposable {
