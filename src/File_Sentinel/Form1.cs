@@ -337,6 +337,7 @@ namespace File_Sentinel {
             fsw.Created += new FileSystemEventHandler(OnChanged);
             fsw.Deleted += new FileSystemEventHandler(OnChanged);
             fsw.Renamed += new RenamedEventHandler(OnRenamed);
+            fsw.SynchronizingObject = this;
             fsw.EnableRaisingEvents = true;
             fsw.IncludeSubdirectories = subdirCheckbox.Checked;
         }
